@@ -1,0 +1,37 @@
+/*
+ * Splash timer that counts frames. Start hides the fader2 fade, and Update re-enables it after 100
+ * frames. Once more than 20 frames pass, Update loads "menu" if "intro" is 1, otherwise
+ * "NewIntroTest".
+ */
+using UnityEngine;
+
+public class PrilatorTimer : MonoBehaviour {
+
+private int x;
+
+	// Use this for initialization
+	void Start () {
+		GameObject.Find ("fader2").GetComponent<fader2> ().enabled = false; 
+		GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = false; 
+
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		x = x + 1;
+				if (x > 100) {
+						GameObject.Find ("fader2").GetComponent<fader2> ().enabled = true; 
+						GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = true; 
+		
+				}
+		if (x > 20) {
+			// buttonsIntro sets "intro" to 1 after the control choice, so later launches skip the
+			// intro scene.
+			if (PlayerPrefs.GetInt("intro") == 1) {
+				Application.LoadLevel ("menu");
+			}
+			else
+				Application.LoadLevel ("NewIntroTest");
+				}
+	}
+}

@@ -1,0 +1,36 @@
+/*
+ * Raises this object until its y passes 26, then stops it. Each frame while the player's x is
+ * above -2.85, waterPhysics.underThis grows by 0.003; otherwise it is set to -2.56 and the player
+ * draws at sortingOrder 32767.
+ */
+using UnityEngine;
+
+public class moveUp : MonoBehaviour {
+
+	public float moveSpeed = 1.2F;
+	private GameObject p;
+
+	void Start () {
+		p = GameObject.Find ("player");
+	}
+	
+	void Update () {
+		
+		gameObject.transform.Translate(Vector3.up * moveSpeed * Time.deltaTime * 5F);
+		
+		if(p.transform.position.x > -2.85F)
+		{
+			p.GetComponent<waterPhysics>().underThis = p.GetComponent<waterPhysics>().underThis + 0.003F;
+		}
+		else
+		{
+			p.GetComponent<waterPhysics> ().underThis = -2.56F; 
+			p.GetComponent<Renderer>().sortingOrder = 32767;
+		}
+		
+		if(gameObject.transform.position.y > 26F)
+		{
+			moveSpeed = 0F;
+		}
+	}
+}

@@ -1,0 +1,8 @@
+/*
+ * Declares an empty component class with no fields or behaviour.
+ */
+using UnityEngine;
+
+public class text : MonoBehaviour {
+	
+	}
