@@ -2,6 +2,7 @@
 // game's scripts use. They hold what the scripts set; no renderer, audio or physics solver runs.
 // Not Unity's code.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 namespace UnityEngine
@@ -64,7 +65,7 @@ namespace UnityEngine
 
 	public class Animator : Behaviour
 	{
-		readonly System.Collections.Generic.Dictionary<string, int> parameters = new System.Collections.Generic.Dictionary<string, int>();
+		readonly Dictionary<string, int> parameters = new Dictionary<string, int>();
 		public void SetInteger(string name, int value) => parameters[name] = value;
 		public int GetInteger(string name) => parameters.TryGetValue(name, out int value) ? value : 0;
 	}
@@ -109,14 +110,14 @@ namespace UnityEngine
 		{
 			hitInfo = new RaycastHit();
 			float nearest = float.MaxValue;
-			foreach (var box in GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<BoxCollider>()))
+			foreach (var box in GameObject.all.Where(g => g.activeInHierarchy).SelectMany(g => g.GetComponents<BoxCollider>()).Where(b => b.enabled))
 			{
 				Vector3 centre = box.transform.position + box.center;
 				float enter = 0, leave = float.MaxValue;
 				bool through = Slab(ray.origin.x, ray.direction.x, centre.x, box.size.x, ref enter, ref leave)
 					&& Slab(ray.origin.y, ray.direction.y, centre.y, box.size.y, ref enter, ref leave)
 					&& Slab(ray.origin.z, ray.direction.z, centre.z, box.size.z, ref enter, ref leave);
-				if (box.enabled && through && enter < nearest)
+				if (through && enter < nearest)
 				{
 					nearest = enter;
 					hitInfo.collider = box;
