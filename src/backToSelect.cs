@@ -14,7 +14,7 @@ public class backToSelect : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (Input.GetKey (KeyCode.Escape)) { 
+		if (Input.GetKeyDown (KeyCode.Escape)) { 
 			if(level.Equals("levelSelection2") || level.Equals("options"))
 				Application.LoadLevel ("menu");
 			else if (level.Equals("menu"))

@@ -88,4 +88,14 @@ public class LevelSelectionTests : Play
 		Assert.Equal(back, Scene);
 		Assert.Equal(scene == "menu", Host.QuitCalled);
 	}
+
+	[Fact]
+	public void Escape_held_for_several_frames_goes_back_one_scene()
+	{
+		Host.LoadScene("options");
+		Host.Keys.Add(KeyCode.Escape);
+		Run(6);
+		Assert.Equal("menu", Scene);
+		Assert.False(Host.QuitCalled);
+	}
 }

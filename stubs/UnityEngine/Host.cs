@@ -16,6 +16,8 @@ namespace UnityEngine
 		// Scene names by build index, for Application.LoadLevel(int).
 		public static string[] BuildList = new string[0];
 		public static readonly HashSet<KeyCode> Keys = new HashSet<KeyCode>();
+		// The keys held on the last frame, for Input.GetKeyDown.
+		internal static readonly HashSet<KeyCode> keysLastFrame = new HashSet<KeyCode>();
 		public static readonly List<Touch> Touches = new List<Touch>();
 		public static readonly List<string> OpenedURLs = new List<string>();
 		public static bool QuitCalled;
@@ -26,6 +28,7 @@ namespace UnityEngine
 			GameObject.all.Clear();
 			PlayerPrefs.DeleteAll();
 			Keys.Clear();
+			keysLastFrame.Clear();
 			Touches.Clear();
 			OpenedURLs.Clear();
 			QuitCalled = false;
@@ -64,6 +67,8 @@ namespace UnityEngine
 			foreach (var script in scripts)
 				if (script.started && Runs(script))
 					Send(script, "Update");
+			keysLastFrame.Clear();
+			keysLastFrame.UnionWith(Keys);
 			if (pendingLevel != null)
 			{
 				string level = pendingLevel;
@@ -130,6 +135,8 @@ namespace UnityEngine
 	public static class Input
 	{
 		public static bool GetKey(KeyCode key) => Host.Keys.Contains(key);
+		// True only on the first frame that the key is held.
+		public static bool GetKeyDown(KeyCode key) => Host.Keys.Contains(key) && !Host.keysLastFrame.Contains(key);
 		public static int touchCount => Host.Touches.Count;
 		public static Touch GetTouch(int index) => Host.Touches[index];
 	}
