@@ -3,7 +3,8 @@
  * its own renderer and paints every "line"-tagged object opaque black; in help mode it also
  * freezes time and turns off halos, and when levelShow is 0 it hides the level number and label.
  * Update then steps through phases by frame count, driving the "help1" flag that help1.cs
- * animates, slides "blue" upward, and finally re-enables the player's move component and halo.
+ * animates, slides "blue" upward, and finally re-enables the player's move component and halo
+ * and sets time running.
  */
 using UnityEngine;
 
@@ -24,7 +25,8 @@ public class fade : MonoBehaviour {
 		if(help==1)
 		{
 			// A timeScale of 0 halts deltaTime-based motion, but Update still runs and the frame
-			// counter keeps advancing, so the phases below still play.
+			// counter keeps advancing, so the phases below still play; time runs again when control
+			// returns.
 			Time.timeScale=0;
 			(GameObject.Find("colorHalo").GetComponent("Halo") as Behaviour).enabled=false;
 			(GameObject.Find("player").GetComponent("Halo") as Behaviour).enabled =false;
@@ -115,6 +117,7 @@ public class fade : MonoBehaviour {
 				// This branch repeats every frame after 286, re-enabling move and the halo each
 				// time.
 				GameObject.Find("player").GetComponent<move>().enabled=true;
+				Time.timeScale=1;
 				PlayerPrefs.SetInt("help1",0);
 				(GameObject.Find("player").GetComponent("Halo") as Behaviour).enabled =true;
 		}

@@ -104,7 +104,8 @@ public class MechanicsTests : Play
 		var wrap = Make("leaf").At(-0.5f, 2).With<moveLeft3>().GetComponent<moveLeft3>();
 		(wrap.pos, wrap.px, wrap.py) = (-1, 7, 8);
 		Make("bubble").With<moveUp2>();
-		Make("rain").At(3, 2).With<moveVertical>().GetComponent<moveVertical>().pos = 1;
+		var rain = Make("rain").At(3, -7).With<moveVertical>().GetComponent<moveVertical>();
+		(rain.pos, rain.transform.eulerAngles) = (-6, new Vector3(0, 0, 90));
 		Make("wave").At(-12.8f, 0).With<wave>();
 		Make("drop").At(0, -6).With<Rigidbody2D>().With<teleport>().GetComponent<teleport>().from = -5;
 		Find("drop").GetComponent<teleport>().to = 10;
@@ -115,11 +116,14 @@ public class MechanicsTests : Play
 		Assert.Equal((12f, 2f), (Position("bird").x, Position("bird").y));
 		Assert.Equal((7f, 8f), (Position("leaf").x, Position("leaf").y));
 		Assert.Equal(0.6f, Position("bubble").y, 4);
-		Assert.Equal((3f, -7f), (Position("rain").x, Position("rain").y));
+		Assert.Equal(3f, Position("rain").x, 3);
+		Assert.Equal(-6.4f, Position("rain").y, 3);
 		Assert.Equal((10f, -5f), (Position("drop").y, Body("drop").velocity.y));
 		Assert.Equal(0.7f, Body("lift").gravityScale);
 		Host.Frame(0.1f);
 		Assert.Equal(-12.8f, Position("wave").x, 4);
+		Assert.Equal(3f, Position("rain").x, 3);
+		Assert.Equal(-7f, Position("rain").y);
 		Find("lift").transform.position = new Vector3(0, -4);
 		Host.Frame(0.1f);
 		Assert.Equal(-0.7f, Body("lift").gravityScale);

@@ -132,15 +132,13 @@ public class PlayingTests : Play
 	}
 
 	[Fact]
-	public void Help_mode_freezes_time_and_steps_the_hint_through_its_phases()
+	public void Help_mode_freezes_time_steps_the_hint_through_its_phases_then_lets_the_player_walk()
 	{
 		PlayerPrefs.SetInt("help", 1);
-		Host.LoadScene("1");
-		Make("line", "line").With<Renderer>();
+		Level("buttons");
 		var hint = Make("hint").With<Animator>().With<help1>().GetComponent<Animator>();
-		Run();
 		Assert.Equal(0, Time.timeScale);
-		Assert.Equal(Color.black, Find("line").GetComponent<Renderer>().material.color);
+		Assert.Equal(Color.black, Find("wall").GetComponent<Renderer>().material.color);
 		Assert.False(((Behaviour)Find("player").GetComponent("Halo")).enabled);
 		Run(69);
 		Assert.Equal(1, hint.GetInteger("pulse2"));
@@ -149,6 +147,10 @@ public class PlayingTests : Play
 		Run(96);
 		Assert.Equal(0, hint.GetInteger("pulse2"));
 		Assert.True(((Behaviour)Find("player").GetComponent("Halo")).enabled);
+		float x = Position("player").x;
+		Host.Keys.Add(KeyCode.RightArrow);
+		Run(60);
+		Assert.True(Position("player").x > x);
 	}
 
 	[Fact]

@@ -95,14 +95,27 @@ namespace UnityEngine
 		public static void print(object message) => Debug.Log(message);
 	}
 
-	// No parents: local and world values are the same, and a Translate is not rotated.
+	// No parents: local and world values are the same. A Translate and up follow the object's own
+	// axes, turned by eulerAngles.
 	public class Transform : Component
 	{
 		public Vector3 position;
 		public Vector3 localScale = new Vector3(1, 1, 1);
 		public Vector3 eulerAngles;
 		public Vector3 localEulerAngles { get => eulerAngles; set => eulerAngles = value; }
-		public Vector3 up => Vector3.up;
-		public void Translate(Vector3 translation) => position += translation;
+		public Vector3 up => Turn(Vector3.up);
+		public void Translate(Vector3 translation) => position += Turn(translation);
+
+		// Turns v by eulerAngles in degrees, as the engine does: about z first, then x, then y.
+		Vector3 Turn(Vector3 v)
+		{
+			double r = Math.PI / 180;
+			float cz = (float)Math.Cos(eulerAngles.z * r), sz = (float)Math.Sin(eulerAngles.z * r);
+			float cx = (float)Math.Cos(eulerAngles.x * r), sx = (float)Math.Sin(eulerAngles.x * r);
+			float cy = (float)Math.Cos(eulerAngles.y * r), sy = (float)Math.Sin(eulerAngles.y * r);
+			v = new Vector3(v.x * cz - v.y * sz, v.x * sz + v.y * cz, v.z);
+			v = new Vector3(v.x, v.y * cx - v.z * sx, v.y * sx + v.z * cx);
+			return new Vector3(v.x * cy + v.z * sy, v.y, v.z * cy - v.x * sy);
+		}
 	}
 }
