@@ -1,7 +1,7 @@
 /*
  * Splash timer that counts frames. Start hides the fader2 fade, and Update re-enables it after 100
- * frames. Once more than 20 frames pass, Update loads "menu" if "intro" is 1, otherwise
- * "NewIntroTest".
+ * frames. Once more than 200 frames pass, so the fade has run as long as the wait before it,
+ * Update loads "menu" if "intro" is 1, otherwise "NewIntroTest".
  */
 using UnityEngine;
 
@@ -24,7 +24,7 @@ private int x;
 						GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = true; 
 		
 				}
-		if (x > 20) {
+		if (x > 200) {
 			// buttonsIntro sets "intro" to 1 after the control choice, so later launches skip the
 			// intro scene.
 			if (PlayerPrefs.GetInt("intro") == 1) {

@@ -132,8 +132,8 @@ public class fade : MonoBehaviour {
 			GameObject.Find ("level2").GetComponent<Renderer>().enabled=false;
 
 		}
-		// After frame 40, "blue" rises moveSpeed3 units per second.
-		if(time>40)
+		// From frame 41 to 100, "blue" rises moveSpeed3 units per second; then it stops and is hidden.
+		if(time>40 && time<=100)
 		{
 			GameObject.Find("blue").transform.Translate(Vector3.up * moveSpeed3 * Time.deltaTime*1);
 		}

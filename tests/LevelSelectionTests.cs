@@ -92,10 +92,10 @@ public class LevelSelectionTests : Play
 	[Fact]
 	public void Escape_held_for_several_frames_goes_back_one_scene()
 	{
-		Host.LoadScene("options");
+		Host.LoadScene("3");
 		Host.Keys.Add(KeyCode.Escape);
 		Run(6);
-		Assert.Equal("menu", Scene);
+		Assert.Equal("levelSelection2", Scene);
 		Assert.False(Host.QuitCalled);
 	}
 }

@@ -12,7 +12,7 @@ public class MenuTests : Play
 		Host.LoadScene("splash");
 		PlayerPrefs.SetInt("intro", intro);
 		Make("timer").With<PrilatorTimer>();
-		Run(20);
+		Run(200);
 		Assert.Equal("splash", Scene);
 		Run();
 		Assert.Equal(next, Scene);
