@@ -70,7 +70,7 @@ public class backPortal : MonoBehaviour {
 			GameObject.Find ("black").GetComponent<Renderer> ().enabled = true;
 			// The Collider2D call above reaches just one collider, so every PolygonCollider2D on
 			// the player is turned off too.
-			foreach(PolygonCollider2D i in GameObject.Find("player").GetComponents<PolygonCollider2D>() as PolygonCollider2D[]){
+			foreach(PolygonCollider2D i in GameObject.Find("player").GetComponents<PolygonCollider2D>()){
 				i.enabled=false;
 			}
 

@@ -16,7 +16,7 @@ public class blackWhite : MonoBehaviour {
 	void Start () {
 		int x = 255;
 		Color current = this.GetComponent<Renderer>().material.color;
-		Color bw = new Color (current.r+ (float)x, current.g+ (float)x, current.b+ (float)x);
+		Color bw = new Color (current.r+ x, current.g+ x, current.b+ x);
 		this.GetComponent<Renderer> ().material.color = bw;
 	}
 	

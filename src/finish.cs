@@ -32,8 +32,8 @@ public class finish : MonoBehaviour {
 		level3 = level2.ToString();
 		level5 = level4.ToString();
 
-		(GameObject.Find ("fader2").GetComponent<fader2>() as Behaviour).enabled=false;
-		(GameObject.Find ("fader2").GetComponent<GUITexture>() as Behaviour).enabled=false;
+		GameObject.Find ("fader2").GetComponent<fader2>().enabled=false;
+		GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=false;
 		PlayerPrefs.SetInt("pulse",0);
 	}
 	
@@ -44,20 +44,20 @@ public class finish : MonoBehaviour {
 	
 		if(x==1)
 		{
-			(GameObject.Find ("player").GetComponent<move>() as Behaviour).enabled=false;
+			GameObject.Find ("player").GetComponent<move>().enabled=false;
 			(GameObject.Find ("player").GetComponent("Halo") as Behaviour).enabled=false;
-			(GameObject.Find ("player").GetComponent<Collider2D>() as Behaviour).enabled=false;
+			GameObject.Find ("player").GetComponent<Collider2D>().enabled=false;
 			GameObject.Find ("player").transform.position = new Vector3(1.515936f,30,0);
 
 		xx+= Time.deltaTime;
 
-		(GameObject.Find ("player").GetComponent<move>() as Behaviour).enabled=false;
+		GameObject.Find ("player").GetComponent<move>().enabled=false;
 		// From 5 seconds on fader2 darkens the screen, giving it one second before the load.
 		if(xx>=5)
 		{
 			PlayerPrefs.SetInt("pulse",0);
-			(GameObject.Find ("fader2").GetComponent<fader2>() as Behaviour).enabled=true;
-			(GameObject.Find ("fader2").GetComponent<GUITexture>() as Behaviour).enabled=true;
+			GameObject.Find ("fader2").GetComponent<fader2>().enabled=true;
+			GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=true;
 		}
 		
 		if(xx>=(6))

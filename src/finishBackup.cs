@@ -30,8 +30,8 @@ public class finishBackup : MonoBehaviour {
 		level3 = level2.ToString();
 		level5 = level4.ToString();
 
-		(GameObject.Find ("fader2").GetComponent<fader2>() as Behaviour).enabled=false;
-		(GameObject.Find ("fader2").GetComponent<GUITexture>() as Behaviour).enabled=false;
+		GameObject.Find ("fader2").GetComponent<fader2>().enabled=false;
+		GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=false;
 		PlayerPrefs.SetInt("pulse",0);
 	}
 	
@@ -42,9 +42,9 @@ public class finishBackup : MonoBehaviour {
 		
 		if(x==1)
 		{
-			(GameObject.Find ("player").GetComponent<move>() as Behaviour).enabled=false;
+			GameObject.Find ("player").GetComponent<move>().enabled=false;
 			(GameObject.Find ("player").GetComponent("Halo") as Behaviour).enabled=false;
-			(GameObject.Find ("player").GetComponent<Collider2D>() as Behaviour).enabled=false;
+			GameObject.Find ("player").GetComponent<Collider2D>().enabled=false;
 			GameObject.Find ("player").transform.position = new Vector3(1.515936f,30,0);
 			
 			
@@ -56,15 +56,15 @@ public class finishBackup : MonoBehaviour {
 
 			if(xx>=50)
 			{
-				(GameObject.Find ("player").GetComponent<move>() as Behaviour).enabled=false;
+				GameObject.Find ("player").GetComponent<move>().enabled=false;
 			
 			}
 			if(xx>=(170))
 			{
-				(GameObject.Find ("player").GetComponent<move>() as Behaviour).enabled=false;
+				GameObject.Find ("player").GetComponent<move>().enabled=false;
 				PlayerPrefs.SetInt("pulse",0);
-				(GameObject.Find ("fader2").GetComponent<fader2>() as Behaviour).enabled=true;
-				(GameObject.Find ("fader2").GetComponent<GUITexture>() as Behaviour).enabled=true;
+				GameObject.Find ("fader2").GetComponent<fader2>().enabled=true;
+				GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=true;
 			}
 			
 			if(xx>=(230))

@@ -12,8 +12,8 @@ public class fourthIntro : MonoBehaviour {
 	void Start () {
 		PlayerPrefs.SetString("control","touch");
 	
-		(GameObject.Find ("fader2").GetComponent<fader2>() as Behaviour).enabled=false;
-		(GameObject.Find ("fader2").GetComponent<GUITexture>() as Behaviour).enabled=false;
+		GameObject.Find ("fader2").GetComponent<fader2>().enabled=false;
+		GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=false;
 	}
 	
 	// Update is called once per frame
@@ -27,8 +27,8 @@ public class fourthIntro : MonoBehaviour {
 			// Equality checks fire once each as xx passes 100 and 130.
 			if(xx==100)
 			{
-				(GameObject.Find ("fader2").GetComponent<fader2>() as Behaviour).enabled=true;
-				(GameObject.Find ("fader2").GetComponent<GUITexture>() as Behaviour).enabled=true;
+				GameObject.Find ("fader2").GetComponent<fader2>().enabled=true;
+				GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=true;
 			}
 			if(xx==130)
 			{

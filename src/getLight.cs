@@ -26,8 +26,8 @@ public class getLight : MonoBehaviour {
 			GameObject.Find("hint").GetComponent<Renderer>().enabled=true;
 			(GameObject.Find("player").GetComponent("Halo") as Behaviour).enabled=true;
 			(GameObject.Find("player2").GetComponent("Halo") as Behaviour).enabled=false;
-			(GameObject.Find("light1").GetComponent<Light>() as Behaviour).enabled=true;
-			(GameObject.Find("lightD").GetComponent<Light>() as Behaviour).enabled=false;
+			GameObject.Find("light1").GetComponent<Light>().enabled=true;
+			GameObject.Find("lightD").GetComponent<Light>().enabled=false;
 			GameObject.Find ("player").GetComponent<Renderer>().material =  newMaterialRef;
 			GameObject.Find ("player").GetComponent<Renderer>().enabled=false;
 			GameObject.Find("playerUnder").GetComponent<Renderer>().enabled=true;
