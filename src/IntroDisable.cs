@@ -18,9 +18,7 @@ public class IntroDisable : MonoBehaviour {
 	void Update() {
 		Vector3 temp = g.transform.position;
 		if (temp.x > 3) {
-						temp = g.transform.position;
 						if (temp.y < -3.45f) {
-								temp = g.transform.position;
 								if (temp.y > -340 && onlyOnce==0) {
 										gameObject.transform.position = new Vector3 (gameObject.transform.position.x, g.transform.position.y, -10);
 										return;

@@ -29,7 +29,6 @@ public class die : MonoBehaviour {
 	}
 	public void OnTriggerEnter2D (Collider2D other)
 	{
-		string levell= level.ToString();
 		if(other.gameObject.tag=="Player")
 		{
 			if(Application.platform != RuntimePlatform.Android)
@@ -40,7 +39,7 @@ public class die : MonoBehaviour {
 			}
 
 			
-			Application.LoadLevel(levell);
+			Application.LoadLevel(level);
 			// This write still runs in the same call, before the reloaded scene's scripts start.
 			PlayerPrefs.SetInt("levelShow",0);
 		}

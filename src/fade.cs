@@ -19,8 +19,6 @@ public class fade : MonoBehaviour {
 		levelShow=PlayerPrefs.GetInt("levelShow");
 		help=PlayerPrefs.GetInt("help");
 		this.gameObject.GetComponent<Renderer>().enabled=false;
-		float moveSpeed=5;
-		float moveSpeed1 = 5;
 		PlayerPrefs.SetInt("help1",0);
 		if(help==1)
 		{
@@ -103,7 +101,6 @@ public class fade : MonoBehaviour {
 		else if (time> (70+120) && time <(70+120+96))
 		{
 
-			Vector3 target = new Vector3(-4.469675f ,0.78f ,0);
 			if(help==1)
 			{(GameObject.Find("player").GetComponent("Halo") as Behaviour).enabled =false;
 				PlayerPrefs.SetInt("help1",2);

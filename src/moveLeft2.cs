@@ -17,13 +17,11 @@ public class moveLeft2 : MonoBehaviour {
 	
 		float valy;
 		
-		Vector3 pos = gameObject.transform.position;
-		
-		valy = pos.y;
+		valy = gameObject.transform.position.y;
 
 		gameObject.transform.Translate(Vector3.left * moveSpeed * Time.deltaTime * 5F);
 
-		if(gameObject.transform.position.x < this.pos)
+		if(gameObject.transform.position.x < pos)
 		{
 			gameObject.transform.position = new Vector3(12F,valy,0F);
 		}

@@ -17,13 +17,11 @@ public class moveVertical : MonoBehaviour {
 	
 		float valx;
 		
-		Vector3 pos = gameObject.transform.position;
-		
-		valx = pos.x;
+		valx = gameObject.transform.position.x;
 		
 		gameObject.transform.Translate(Vector3.right * moveSpeed * Time.deltaTime * 5F);
 		
-		if(gameObject.transform.position.y > this.pos)
+		if(gameObject.transform.position.y > pos)
 		{
 			gameObject.transform.position = new Vector3(valx, -7F,0F);
 		}

@@ -24,10 +24,9 @@ public class waterPhysicsBox : MonoBehaviour {
 		if(thisPos.y<underThis){
 			gameObject.GetComponent<Rigidbody2D>().gravityScale=gravity1;
 		}
-		Vector3 test = gameObject.transform.position;
 		// Because this runs after the deeper check, gravity1 holds only below underThis-0.5: with
 		// 5.7, y 5.4 ends at gravity2 while y 5.0 keeps gravity1.
-		if(test.y>=underThis-0.5){
+		if(thisPos.y>=underThis-0.5){
 		
 		// eulerAngles.z lies in 0 to 360, so the 5 and 355 tests catch both sides of level.
 		if(Zangle<185 && Zangle>175){
@@ -44,8 +43,7 @@ public class waterPhysicsBox : MonoBehaviour {
 		}
 		gameObject.GetComponent<Rigidbody2D>().gravityScale=gravity2;
 		}
-		Vector3 test2 = gameObject.transform.position;
-		if(test2.y>=underThis){
+		if(thisPos.y>=underThis){
 		
 		//above water
 		if(gameObject.transform.position.y<underThis+0.9){
