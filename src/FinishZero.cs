@@ -11,11 +11,11 @@ public class FinishZero : MonoBehaviour {
 	private int x;
 	private int xx;
 	private string level;
-	private int level1;
-	private int level2;
-	private int level4;
-	private string level3;
-	private string level5;
+	private int levelNumber;
+	private int nextNumber;
+	private int afterNextNumber;
+	private string nextLevel;
+	private string afterNextLevel;
 	private float moveSpeed = 5f;
 	private float size1 = 10.1f;
 	private float size2 = 3.81f;
@@ -23,14 +23,14 @@ public class FinishZero : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-		// The scene name must be a whole number or int.Parse throws. For scene "4", level3 becomes
-		// "5" and level5 becomes "6".
+		// The scene name must be a whole number or int.Parse throws. For scene "4", nextLevel becomes
+		// "5" and afterNextLevel becomes "6".
 		level = Application.loadedLevelName;
-		level1 = int.Parse(level);
-		level2 = level1+1;
-		level4 = level2+1;
-		level3 = level2.ToString();
-		level5 = level4.ToString();
+		levelNumber = int.Parse(level);
+		nextNumber = levelNumber+1;
+		afterNextNumber = nextNumber+1;
+		nextLevel = nextNumber.ToString();
+		afterNextLevel = afterNextNumber.ToString();
 		// fader2 stays off until the exit sequence, so no fade plays when the level opens.
 		GameObject.Find ("fader2").GetComponent<fader2> ().enabled = false; 
 		GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = false; 

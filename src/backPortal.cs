@@ -10,9 +10,9 @@ public class backPortal : MonoBehaviour {
 	private int x;
 	private int xx;
 	private string level;
-	private int level1;
-	private int level2;
-	private string level3;
+	private int levelNumber;
+	private int previousNumber;
+	private string previousLevel;
 	private float moveSpeed = 5f;
 	private float size1 = 10.1f;
 	private float size2 = 3.81f;
@@ -23,9 +23,9 @@ public class backPortal : MonoBehaviour {
 		// Scene names are numbers, so "5" leads back to "4"; a name that isn't a number makes
 		// int.Parse throw.
 		level = Application.loadedLevelName;
-		level1 = int.Parse(level);
-		level2 = level1-1;
-		level3 = level2.ToString();
+		levelNumber = int.Parse(level);
+		previousNumber = levelNumber-1;
+		previousLevel = previousNumber.ToString();
 		GameObject.Find ("fader2").GetComponent<fader2> ().enabled = false; 
 		GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = false; 
 	}
@@ -45,7 +45,7 @@ public class backPortal : MonoBehaviour {
 				GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = true; 
 			}
 			if (xx >= 150){
-				Application.LoadLevel(level3);
+				Application.LoadLevel(previousLevel);
 			}
 		}
 	}

@@ -12,10 +12,10 @@ public class finish : MonoBehaviour {
 	int x;
 	float xx;
 	string level;
-	int level1; 
-	int level2;
-	int level4;
-	string level3,level5;
+	int levelNumber; 
+	int nextNumber;
+	int afterNextNumber;
+	string nextLevel,afterNextLevel;
 	float moveSpeed=5;
 	float size1=10.1f;
 	float size2=3.81f;
@@ -25,12 +25,12 @@ public class finish : MonoBehaviour {
 		level=Application.loadedLevelName;
 		
 		// int.Parse throws if the scene name is not an integer, so this script works only in
-		// scenes named by number; scene "3" gives level3 "4" and level5 "5".
-		level1 = int.Parse(level);
-		level2 = level1+1;
-		level4 = level2+1;
-		level3 = level2.ToString();
-		level5 = level4.ToString();
+		// scenes named by number; scene "3" gives nextLevel "4" and afterNextLevel "5".
+		levelNumber = int.Parse(level);
+		nextNumber = levelNumber+1;
+		afterNextNumber = nextNumber+1;
+		nextLevel = nextNumber.ToString();
+		afterNextLevel = afterNextNumber.ToString();
 
 		GameObject.Find ("fader2").GetComponent<fader2>().enabled=false;
 		GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=false;
@@ -62,7 +62,7 @@ public class finish : MonoBehaviour {
 		
 		if(xx>=(6))
 		{
-		Application.LoadLevel(level3);
+		Application.LoadLevel(nextLevel);
 		}}
 	}
 	public void OnTriggerEnter2D (Collider2D other)
@@ -73,9 +73,9 @@ public class finish : MonoBehaviour {
 			PlayerPrefs.SetInt("start1",1);
 			// lastLevel moves forward to the next level only while the level after it is not yet
 			// unlocked, so replaying an early level does not pull it back.
-			if(PlayerPrefs.GetInt(level5)!= 1)
+			if(PlayerPrefs.GetInt(afterNextLevel)!= 1)
 			{
-				PlayerPrefs.SetString("lastLevel",level3);
+				PlayerPrefs.SetString("lastLevel",nextLevel);
 			}
 			PlayerPrefs.SetInt("levelShow",1);	
 			GameObject.Find ("player").GetComponent<Renderer>().enabled=false;
@@ -94,7 +94,7 @@ public class finish : MonoBehaviour {
 			GameObject.Find ("number").transform.position = new Vector3(0,10,0);
 			// Stores 1 under the next level's number, the kind of key color2 and color3 look up by
 			// object name.
-			PlayerPrefs.SetInt(level3,1);
+			PlayerPrefs.SetInt(nextLevel,1);
 			GameObject.Find ("fade").GetComponent<Renderer>().enabled=true;
 			PlayerPrefs.SetInt("pause",2);
 			GameObject.Find ("left").GetComponent<Renderer>().enabled=false;

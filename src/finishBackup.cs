@@ -11,10 +11,10 @@ public class finishBackup : MonoBehaviour {
 	int x;
 	int xx;
 	string level;
-	int level1; 
-	int level2;
-	int level4;
-	string level3,level5;
+	int levelNumber; 
+	int nextNumber;
+	int afterNextNumber;
+	string nextLevel,afterNextLevel;
 	float moveSpeed=5;
 	float size1=10.1f;
 	float size2=3.81f;
@@ -23,12 +23,12 @@ public class finishBackup : MonoBehaviour {
 	void Start () {
 		level=Application.loadedLevelName;
 		
-		// Throws if the scene name is not an integer; scene "7" gives level3 "8" and level5 "9".
-		level1 = int.Parse(level);
-		level2 = level1+1;
-		level4 = level2+1;
-		level3 = level2.ToString();
-		level5 = level4.ToString();
+		// Throws if the scene name is not an integer; scene "7" gives nextLevel "8" and afterNextLevel "9".
+		levelNumber = int.Parse(level);
+		nextNumber = levelNumber+1;
+		afterNextNumber = nextNumber+1;
+		nextLevel = nextNumber.ToString();
+		afterNextLevel = afterNextNumber.ToString();
 
 		GameObject.Find ("fader2").GetComponent<fader2>().enabled=false;
 		GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=false;
@@ -70,7 +70,7 @@ public class finishBackup : MonoBehaviour {
 			if(xx>=(230))
 			{
 				
-				Application.LoadLevel(level3);
+				Application.LoadLevel(nextLevel);
 			}
 		}
 	}
@@ -80,9 +80,9 @@ public class finishBackup : MonoBehaviour {
 		{
 			// lastLevel advances only while the level after next is still locked, so replaying
 			// earlier levels does not move it back.
-			if(PlayerPrefs.GetInt(level5)!= 1)
+			if(PlayerPrefs.GetInt(afterNextLevel)!= 1)
 			{
-				PlayerPrefs.SetString("lastLevel",level3);
+				PlayerPrefs.SetString("lastLevel",nextLevel);
 			}
 			PlayerPrefs.SetInt("levelShow",1);	
 			GameObject.Find ("player").GetComponent<Renderer>().enabled=false;
@@ -96,7 +96,7 @@ public class finishBackup : MonoBehaviour {
 			
 			GameObject.Find ("number").transform.position = new Vector3(0,10,0);
 			// Unlocks the next level by storing 1 under its number.
-			PlayerPrefs.SetInt(level3,1);
+			PlayerPrefs.SetInt(nextLevel,1);
 			GameObject.Find ("fade").GetComponent<Renderer>().enabled=true;
 			PlayerPrefs.SetInt("pause",2);
 			GameObject.Find ("left").GetComponent<Renderer>().enabled=false;

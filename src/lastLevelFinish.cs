@@ -14,12 +14,12 @@ public class lastLevelFinish : MonoBehaviour {
 	private int xx;
 	private string level;
 	
-	private int level1;
-	private int level2;
-	private int level4;
+	private int levelNumber;
+	private int nextNumber;
+	private int afterNextNumber;
 
-	private string level3;
-	private string level5;
+	private string nextLevel;
+	private string afterNextLevel;
 	
 	private float size1 = 10.1F;
 	private float size2 = 3.81F;
@@ -27,12 +27,12 @@ public class lastLevelFinish : MonoBehaviour {
 	void Start () {
 	
 		level = Application.loadedLevelName;
-		// The scene name must be an integer or int.Parse throws; in scene "3", level3 becomes "4".
-		level1 = int.Parse(level);
-		level2 = level1+1;
-		level4 = level2+1;
-		level3 = level2.ToString();
-		level5= level4.ToString();
+		// The scene name must be an integer or int.Parse throws; in scene "3", nextLevel becomes "4".
+		levelNumber = int.Parse(level);
+		nextNumber = levelNumber+1;
+		afterNextNumber = nextNumber+1;
+		nextLevel = nextNumber.ToString();
+		afterNextLevel= afterNextNumber.ToString();
 
 		GameObject.Find("fader2").GetComponent<fader2>().enabled = false;
 		GameObject.Find("fader2").GetComponent<GUITexture>().enabled = false; 
@@ -48,9 +48,9 @@ public class lastLevelFinish : MonoBehaviour {
 	
 		if(other.gameObject.tag == "Player")
 		{
-			PlayerPrefs.SetString("lastLevel", level3);
+			PlayerPrefs.SetString("lastLevel", nextLevel);
 			Application.LoadLevel("770");
-			PlayerPrefs.SetInt(level3, 1);
+			PlayerPrefs.SetInt(nextLevel, 1);
 		}
 	}
 	
