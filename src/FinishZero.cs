@@ -1,15 +1,15 @@
 /*
  * Level finish trigger. When the player enters, it hides and freezes the player, hides the
- * on-screen buttons, shows the "fade" and "black" overlays, and sets x so Update starts counting
- * frames in xx. At frame 170 it turns on the fader2 fade, and at 230 it loads "menu". The "pulse"
+ * on-screen buttons, shows the "fade" and "black" overlays, and sets started so Update starts counting
+ * frames. At frame 170 it turns on the fader2 fade, and at 230 it loads "menu". The "pulse"
  * preference is 1 from entry until frame 170 and is cleared again at start.
  */
 using UnityEngine;
 
 public class FinishZero : MonoBehaviour {
 	
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 	private string level;
 	private int levelNumber;
 	private int nextNumber;
@@ -39,25 +39,25 @@ public class FinishZero : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Only the trigger sets x, and xx counts rendered frames, so the frame rate decides how
+		// Only the trigger sets started, and frames counts rendered frames, so the frame rate decides how
 		// long the exit takes.
-		if (x == 1) {
+		if (started == 1) {
 						GameObject.Find ("player").GetComponent<move> ().enabled = false;
 						(GameObject.Find ("player").GetComponent("Halo") as Behaviour).enabled = false;
 						GameObject.Find ("player").GetComponent<Collider2D>().enabled = false;
 			
-						xx = xx + 1;
-						if (xx >= 50){
+						frames = frames + 1;
+						if (frames >= 50){
 							GameObject.Find ("player").GetComponent<move> ().enabled = false;			
 						}
-			if (xx >= 170){
+			if (frames >= 170){
 				GameObject.Find ("player").GetComponent<move>().enabled = false;
 				PlayerPrefs.SetInt ("pulse", 0);
 				GameObject.Find ("fader2").GetComponent<fader2> ().enabled = true; 
 				GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = true; 
 			}
 			
-						if (xx>=230){
+						if (frames>=230){
 							Application.LoadLevel("menu");	
 						}
 				}
@@ -77,7 +77,7 @@ public class FinishZero : MonoBehaviour {
 				GameObject.Find ("left").GetComponent<Renderer> ().enabled = false;
 				GameObject.Find ("right").GetComponent<Renderer> ().enabled = false;
 				GameObject.Find ("up").GetComponent<Renderer> ().enabled = false;
-				x = 1;
+				started = 1;
 				PlayerPrefs.SetInt ("pulse", 1);
 				GameObject.Find ("black").GetComponent<Renderer> ().enabled = true;
 			// The Collider2D call above reaches just one collider, so every PolygonCollider2D on

@@ -8,8 +8,8 @@ using UnityEngine;
 
 public class arrowLeft : MonoBehaviour {
 	public float moveSpeed=1f;
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 	private int add;
 
 	// Use this for initialization
@@ -26,18 +26,18 @@ public class arrowLeft : MonoBehaviour {
 		// An object must be named after the current index, such as "1000", or Find returns null
 		// and this line throws.
 		loc = GameObject.Find(addString).transform.position.x;
-		if (x == 1) {
-			xx = xx + 1;
-			if (xx == 20) {
+		if (started == 1) {
+			frames = frames + 1;
+			if (frames == 20) {
 				GameObject.Find ("Main Camera").transform.position = new Vector3 (loc, 0, -10);
 			}
-			if (xx < 30) {
-			} else if (xx >= 30 && xx <= 31) {
+			if (frames < 30) {
+			} else if (frames >= 30 && frames <= 31) {
 				GameObject.Find ("fader2").GetComponent<SceneFadeInOut> ().enabled = true;
 				GameObject.Find ("fader2").GetComponent<fader2> ().enabled = false; }
 						else {
-							x = 0;
-							xx = 0;
+							started = 0;
+							frames = 0;
 							moveSpeed = 0;
 
 						}
@@ -52,8 +52,8 @@ public class arrowLeft : MonoBehaviour {
 	void OnMouseDown(){
 		GameObject.Find ("fader2").GetComponent<fader2> ().enabled = true; 
 		PlayerPrefs.SetInt("add", PlayerPrefs.GetInt("add")-1);
-		x = 1;
-		xx = 0;
+		started = 1;
+		frames = 0;
 		moveSpeed = 4;
 	}
 }

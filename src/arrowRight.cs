@@ -6,8 +6,8 @@
 using UnityEngine;
 
 public class arrowRight : MonoBehaviour {
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 	private int add;
 	private float loc;
 	public float moveSpeed=1f;
@@ -42,21 +42,21 @@ public class arrowRight : MonoBehaviour {
 			string addString = add.ToString ();
 			// Objects named after each index, such as "1002", mark where the camera goes.
 			loc = GameObject.Find (addString).transform.position.x;
-		if (x == 1) {
-			xx = xx + 1;
+		if (started == 1) {
+			frames = frames + 1;
 			// The camera moves at frame 20 while fader2 is running, then SceneFadeInOut replaces
 			// it at frame 30.
-			if (xx == 20) {
+			if (frames == 20) {
 				
 				GameObject.Find ("Main Camera").transform.position = new Vector3 (loc, 0, -10);
 			}
-			if (xx < 30) {
-			} else if (xx >= 30 && xx <= 31) {
+			if (frames < 30) {
+			} else if (frames >= 30 && frames <= 31) {
 				GameObject.Find ("fader2").GetComponent<SceneFadeInOut> ().enabled = true;
 				GameObject.Find ("fader2").GetComponent<fader2> ().enabled = false; 
 			} else {
-								x = 0;
-								xx = 0;
+								started = 0;
+								frames = 0;
 								moveSpeed = 0;
 						}
 	
@@ -70,8 +70,8 @@ public class arrowRight : MonoBehaviour {
 	void OnMouseDown(){
 		PlayerPrefs.SetInt("add", PlayerPrefs.GetInt("add")+1);
 		GameObject.Find ("fader2").GetComponent<fader2> ().enabled = true; 
-		x = 1;
-		xx = 0;
+		started = 1;
+		frames = 0;
 		moveSpeed = 4;
 	}
 }

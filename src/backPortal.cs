@@ -7,8 +7,8 @@ using UnityEngine;
 
 public class backPortal : MonoBehaviour {
 	
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 	private string level;
 	private int levelNumber;
 	private int previousNumber;
@@ -32,19 +32,19 @@ public class backPortal : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// While x is 1, the player's move, halo and collider are disabled again every frame.
-		if (x == 1) {
+		// While started is 1, the player's move, halo and collider are disabled again every frame.
+		if (started == 1) {
 			GameObject.Find ("player").GetComponent<move> ().enabled = false;
 			(GameObject.Find ("player").GetComponent("Halo") as Behaviour).enabled = false;
 			GameObject.Find ("player").GetComponent<Collider2D>().enabled = false;
 			
-			xx = xx + 1;
-			if (xx >= 50){
+			frames = frames + 1;
+			if (frames >= 50){
 				GameObject.Find ("player").GetComponent<move> ().enabled = false;			
 				GameObject.Find ("fader2").GetComponent<fader2> ().enabled = true; 
 				GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = true; 
 			}
-			if (xx >= 150){
+			if (frames >= 150){
 				Application.LoadLevel(previousLevel);
 			}
 		}
@@ -66,7 +66,7 @@ public class backPortal : MonoBehaviour {
 			GameObject.Find ("left").GetComponent<Renderer> ().enabled = false;
 			GameObject.Find ("right").GetComponent<Renderer> ().enabled = false;
 			GameObject.Find ("up").GetComponent<Renderer> ().enabled = false;
-			x = 1;
+			started = 1;
 			GameObject.Find ("black").GetComponent<Renderer> ().enabled = true;
 			// The Collider2D call above reaches just one collider, so every PolygonCollider2D on
 			// the player is turned off too.

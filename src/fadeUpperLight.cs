@@ -1,8 +1,8 @@
 using UnityEngine;
 
 public class fadeUpperLight : MonoBehaviour {
-	int x;
-	int xx;
+	int started;
+	int frames;
 	// Use this for initialization
 	void Start () {
 	
@@ -12,10 +12,10 @@ public class fadeUpperLight : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		if(x==1)
+		if(started==1)
 		{
-			xx++;
-			if(xx==65)
+			frames++;
+			if(frames==65)
 			{
 			}
 		}
@@ -24,7 +24,7 @@ public class fadeUpperLight : MonoBehaviour {
 	{
 		if(other.gameObject.tag=="Player")
 		{
-			x=1;
+			started=1;
 			PlayerPrefs.SetInt("dim1",1);
 		}
 	}

@@ -1,16 +1,16 @@
 /*
  * Ends a level when the player reaches this trigger. Start parses the numeric scene name into the
  * next two level numbers and hides fader2. On entry the trigger saves progress, hides and freezes
- * the player and the on-screen controls, and sets x; from then Update parks the player off-screen
- * each frame, adds elapsed seconds to xx, enables fader2 at 5 seconds and loads the next level at
+ * the player and the on-screen controls, and sets started; from then Update parks the player off-screen
+ * each frame, adds the elapsed time to seconds, enables fader2 at 5 seconds and loads the next level at
  * 6.
  */
 using UnityEngine;
 
 public class finish : MonoBehaviour {
 
-	int x;
-	float xx;
+	int started;
+	float seconds;
 	string level;
 	int levelNumber; 
 	int nextNumber;
@@ -42,25 +42,25 @@ public class finish : MonoBehaviour {
 
 	void Update () {
 	
-		if(x==1)
+		if(started==1)
 		{
 			GameObject.Find ("player").GetComponent<move>().enabled=false;
 			(GameObject.Find ("player").GetComponent("Halo") as Behaviour).enabled=false;
 			GameObject.Find ("player").GetComponent<Collider2D>().enabled=false;
 			GameObject.Find ("player").transform.position = new Vector3(1.515936f,30,0);
 
-		xx+= Time.deltaTime;
+		seconds+= Time.deltaTime;
 
 		GameObject.Find ("player").GetComponent<move>().enabled=false;
 		// From 5 seconds on fader2 darkens the screen, giving it one second before the load.
-		if(xx>=5)
+		if(seconds>=5)
 		{
 			PlayerPrefs.SetInt("pulse",0);
 			GameObject.Find ("fader2").GetComponent<fader2>().enabled=true;
 			GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=true;
 		}
 		
-		if(xx>=(6))
+		if(seconds>=(6))
 		{
 		Application.LoadLevel(nextLevel);
 		}}
@@ -100,8 +100,8 @@ public class finish : MonoBehaviour {
 			GameObject.Find ("left").GetComponent<Renderer>().enabled=false;
 			GameObject.Find ("right").GetComponent<Renderer>().enabled=false;
 			GameObject.Find ("up").GetComponent<Renderer>().enabled=false;
-			// Setting x starts the timed exit in Update.
-			x=1;
+			// Setting started begins the timed exit in Update.
+			started=1;
 			PlayerPrefs.SetInt("pulse",1);
 			 
 			GameObject.Find ("black").GetComponent<Renderer>().enabled=true;

@@ -1,15 +1,15 @@
 /*
  * Ends a level when the player touches this trigger. Start derives the next two level numbers from
  * the numeric scene name and hides fader2; the trigger saves progress, hides and freezes the
- * player and some on-screen items, and sets x. From then Update counts frames in xx, keeps the
+ * player and some on-screen items, and sets started. From then Update counts frames, keeps the
  * player parked off-screen, enables fader2 from frame 170 and loads the next level from frame 230.
  */
 using UnityEngine;
 
 public class finishBackup : MonoBehaviour {
 
-	int x;
-	int xx;
+	int started;
+	int frames;
 	string level;
 	int levelNumber; 
 	int nextNumber;
@@ -40,7 +40,7 @@ public class finishBackup : MonoBehaviour {
 	
 	void Update () {
 		
-		if(x==1)
+		if(started==1)
 		{
 			GameObject.Find ("player").GetComponent<move>().enabled=false;
 			(GameObject.Find ("player").GetComponent("Halo") as Behaviour).enabled=false;
@@ -52,14 +52,14 @@ public class finishBackup : MonoBehaviour {
 			
 			// A frame count, not time, so the delay stretches at low frame rates; at 60 fps 230
 			// frames is about 3.8 seconds.
-			xx+=1;
+			frames+=1;
 
-			if(xx>=50)
+			if(frames>=50)
 			{
 				GameObject.Find ("player").GetComponent<move>().enabled=false;
 			
 			}
-			if(xx>=(170))
+			if(frames>=(170))
 			{
 				GameObject.Find ("player").GetComponent<move>().enabled=false;
 				PlayerPrefs.SetInt("pulse",0);
@@ -67,7 +67,7 @@ public class finishBackup : MonoBehaviour {
 				GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=true;
 			}
 			
-			if(xx>=(230))
+			if(frames>=(230))
 			{
 				
 				Application.LoadLevel(nextLevel);
@@ -102,7 +102,7 @@ public class finishBackup : MonoBehaviour {
 			GameObject.Find ("left").GetComponent<Renderer>().enabled=false;
 			GameObject.Find ("right").GetComponent<Renderer>().enabled=false;
 			GameObject.Find ("up").GetComponent<Renderer>().enabled=false;
-			x=1;
+			started=1;
 			PlayerPrefs.SetInt("pulse",1);
 			
 			GameObject.Find ("black").GetComponent<Renderer>().enabled=true;

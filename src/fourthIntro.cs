@@ -6,8 +6,8 @@
 using UnityEngine;
 
 public class fourthIntro : MonoBehaviour {
-	int x;
-	int xx;
+	int started;
+	int frames;
 	// Use this for initialization
 	void Start () {
 		PlayerPrefs.SetString("control","touch");
@@ -19,18 +19,18 @@ public class fourthIntro : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-		if(x==1)
+		if(started==1)
 		{
 
 			GameObject.Find ("player").GetComponent<Renderer>().enabled=false;
-			xx++;
-			// Equality checks fire once each as xx passes 100 and 130.
-			if(xx==100)
+			frames++;
+			// Equality checks fire once each as frames passes 100 and 130.
+			if(frames==100)
 			{
 				GameObject.Find ("fader2").GetComponent<fader2>().enabled=true;
 				GameObject.Find ("fader2").GetComponent<GUITexture>().enabled=true;
 			}
-			if(xx==130)
+			if(frames==130)
 			{
 				Application.LoadLevel("introControls");
 			}
@@ -44,7 +44,7 @@ public class fourthIntro : MonoBehaviour {
 		{
 
 			GameObject.Find ("player").GetComponent<Renderer>().enabled=false;
-			x=1;
+			started=1;
 			
 		}
 		

@@ -10,8 +10,8 @@ public class lastLevelFinish : MonoBehaviour {
 	private float moveSpeed = 5; 
 	
 	
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 	private string level;
 	
 	private int levelNumber;

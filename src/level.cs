@@ -7,8 +7,8 @@ using UnityEngine;
 public class level : MonoBehaviour {
 
 	private Ray myRay;
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 	private string name;
 	RaycastHit rayHit = new RaycastHit();
 
@@ -22,11 +22,11 @@ public class level : MonoBehaviour {
 	
 	void Update () {
 		
-		if(x == 1)
+		if(started == 1)
 		{
-			xx++;
+			frames++;
 			// Counts Update frames, not seconds, before loading.
-			if(xx == 65)
+			if(frames == 65)
 			{
 				Application.LoadLevel(name);
 			}
@@ -43,7 +43,7 @@ public class level : MonoBehaviour {
 		{
 			GameObject.Find("fader2").GetComponent<fader2>().enabled = true;
 			GameObject.Find("fader2").GetComponent<GUITexture>().enabled = true;
-			x = 1;
+			started = 1;
 		}
 	}
 }

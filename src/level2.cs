@@ -8,8 +8,8 @@ public class level2 : MonoBehaviour {
 
 	private float moveSpeed = 2f;
 
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 
 
 
@@ -28,11 +28,11 @@ public class level2 : MonoBehaviour {
 		//Dependiendo del valor se mueven las lunas en el menu
 		//para abrir paso a la seleccion de nivele
 
-		if(x == 1)
+		if(started == 1)
 		{
-			xx = xx +1;
+			frames = frames +1;
 			
-			if(xx >= 130)
+			if(frames >= 130)
 			{
 				
 				GameObject.Find ("moon1").transform.Translate(Vector3.down * moveSpeed * Time.deltaTime * 2F);
@@ -41,7 +41,7 @@ public class level2 : MonoBehaviour {
 
 			}
 			
-			if(xx == 250)
+			if(frames == 250)
 			{
 				Application.LoadLevel("levelSelection2");
 			}
@@ -51,7 +51,7 @@ public class level2 : MonoBehaviour {
 	
 	void OnMouseDown()
 	{
-		x = 1;
+		started = 1;
 		PlayerPrefs.SetInt("menuAnim", 1);
 	}
 }

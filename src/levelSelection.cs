@@ -6,8 +6,8 @@ using UnityEngine;
 
 public class levelSelection : MonoBehaviour {
 
-	private int x;
-	private int xx;
+	private int started;
+	private int frames;
 	
 	void Start () {
 		GameObject.Find("fader2").GetComponent<fader2>().enabled = false;
@@ -16,11 +16,11 @@ public class levelSelection : MonoBehaviour {
 	
 	void Update () {
 	
-		if(x == 1)
+		if(started == 1)
 		{
-			xx = xx +1;
+			frames = frames +1;
 
-			if(xx > 70)
+			if(frames > 70)
 			{
 				Application.LoadLevel("levelSelection2");
 			}
@@ -32,6 +32,6 @@ public class levelSelection : MonoBehaviour {
 	{
 		GameObject.Find("fader2").GetComponent<fader2>().enabled = true;
 		GameObject.Find("fader2").GetComponent<GUITexture>().enabled = true;
-		x = 1;
+		started = 1;
 	}
 }

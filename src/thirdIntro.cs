@@ -6,8 +6,8 @@
 using UnityEngine;
 
 public class thirdIntro : MonoBehaviour {
-	int x;
-	int xx;
+	int started;
+	int frames;
 	
 	// Use this for initialization
 	void Start () {
@@ -19,19 +19,19 @@ public class thirdIntro : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// x is a latch set by the trigger, and xx counts frames, so the delay depends on frame
+		// started is a latch set by the trigger, and frames counts them, so the delay depends on frame
 		// rate.
-		if(x==1){
-			xx=xx+1;
+		if(started==1){
+			frames=frames+1;
 			Debug.Log ("second 1");
-			Debug.Log (xx);
-			if(xx==120){
+			Debug.Log (frames);
+			if(frames==120){
 				GameObject.Find("fader2").GetComponent<fader2>().enabled=true;
 				GameObject.Find("fader2").GetComponent<GUITexture>().enabled=true;
 				Debug.Log ("120s");
 				}
 			
-			if(xx==160){
+			if(frames==160){
 				Debug.Log ("160");
 				Application.LoadLevel("998");
 				
@@ -42,7 +42,7 @@ public class thirdIntro : MonoBehaviour {
 		if(other.gameObject.tag=="Player"){
 			Debug.Log ("1");
 			GameObject.Find("player").GetComponent<Renderer>().enabled=false;
-			x=1;
+			started=1;
 			
 			
 		}
