@@ -7,25 +7,25 @@ using UnityEngine;
 
 public class IntroDisable : MonoBehaviour {
 
-	private GameObject g;
+	private GameObject player;
 	private int onlyOnce;
 
 	// Use this for initialization
 	void Start () {
-		g = GameObject.Find ("player");
+		player = GameObject.Find ("player");
 		GameObject.Find("Main Camera 2").GetComponent<Camera>().enabled = false;
 		onlyOnce = 0;}
 	void Update() {
-		Vector3 temp = g.transform.position;
+		Vector3 temp = player.transform.position;
 		if (temp.x > 3) {
 						if (temp.y < -3.45f) {
 								if (temp.y > -340 && onlyOnce==0) {
-										gameObject.transform.position = new Vector3 (gameObject.transform.position.x, g.transform.position.y, -10);
+										gameObject.transform.position = new Vector3 (gameObject.transform.position.x, player.transform.position.y, -10);
 										return;
 								}
 						}
 				}
-		if (g.transform.position.y < -340) {
+		if (player.transform.position.y < -340) {
 						onlyOnce = 1;
 						GetComponent<Camera> ().enabled = false;
 						GameObject.Find ("Main Camera 2").GetComponent<Camera> ().enabled = true;

@@ -5,7 +5,7 @@
 using UnityEngine;
 
 public class Last : MonoBehaviour {
-	private float x;
+	private float seconds;
 	public int time = 100;
 	// Use this for initialization
 	void Start () {
@@ -15,12 +15,12 @@ public class Last : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		x = x + Time.deltaTime;
+		seconds = seconds + Time.deltaTime;
 
-		if (x >= time) {
+		if (seconds >= time) {
 			Application.LoadLevel("credits");
 		}
-		print(x);
+		print(seconds);
 	
 	}
 }

@@ -7,7 +7,7 @@ using UnityEngine;
 
 public class PrilatorTimer : MonoBehaviour {
 
-private int x;
+private int frames;
 
 	// Use this for initialization
 	void Start () {
@@ -18,13 +18,13 @@ private int x;
 	
 	// Update is called once per frame
 	void Update () {
-		x = x + 1;
-				if (x > 100) {
+		frames = frames + 1;
+				if (frames > 100) {
 						GameObject.Find ("fader2").GetComponent<fader2> ().enabled = true; 
 						GameObject.Find ("fader2").GetComponent<GUITexture> ().enabled = true; 
 		
 				}
-		if (x > 200) {
+		if (frames > 200) {
 			// buttonsIntro sets "intro" to 1 after the control choice, so later launches skip the
 			// intro scene.
 			if (PlayerPrefs.GetInt("intro") == 1) {

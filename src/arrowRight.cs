@@ -20,19 +20,19 @@ public class arrowRight : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		int ss = PlayerPrefs.GetInt ("add");
+		int index = PlayerPrefs.GetInt ("add");
 			// Indices outside 1001–1003 leave the halos as they were.
-			if (ss == 1001) {
+			if (index == 1001) {
 				(GameObject.Find ("Halo3").GetComponent ("Halo") as Behaviour).enabled = false;
 				(GameObject.Find ("Halo2").GetComponent ("Halo") as Behaviour).enabled = false;
 				(GameObject.Find ("Halo1").GetComponent ("Halo") as Behaviour).enabled = true;
 			}
-			if (ss == 1002) {
+			if (index == 1002) {
 				(GameObject.Find ("Halo3").GetComponent ("Halo") as Behaviour).enabled = false;
 				(GameObject.Find ("Halo1").GetComponent ("Halo") as Behaviour).enabled = false;
 				(GameObject.Find ("Halo2").GetComponent ("Halo") as Behaviour).enabled = true;
 			}
-			if (ss == 1003) {
+			if (index == 1003) {
 				(GameObject.Find ("Halo1").GetComponent ("Halo") as Behaviour).enabled = false;
 				(GameObject.Find ("Halo2").GetComponent ("Halo") as Behaviour).enabled = false;
 				(GameObject.Find ("Halo3").GetComponent ("Halo") as Behaviour).enabled = true;

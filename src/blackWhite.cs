@@ -14,9 +14,9 @@ public class blackWhite : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		int x = 255;
+		int RGBmax = 255;
 		Color current = this.GetComponent<Renderer>().material.color;
-		Color bw = new Color (current.r+ x, current.g+ x, current.b+ x);
+		Color bw = new Color (current.r+ RGBmax, current.g+ RGBmax, current.b+ RGBmax);
 		this.GetComponent<Renderer> ().material.color = bw;
 	}
 	

@@ -10,10 +10,10 @@ public class color2 : MonoBehaviour {
 	void Start () {
 		PlayerPrefs.SetInt("levelShow",1);
 		string name = this.gameObject.name;
-		int e;
-		e = PlayerPrefs.GetInt(name);
+		int unlocked;
+		unlocked = PlayerPrefs.GetInt(name);
 		// A missing key reads as 0, so unsaved names get the faint colour.
-		if(e==1)
+		if(unlocked==1)
 		{
 			this.gameObject.GetComponent<Renderer>().material.color = new Color32(0, 0, 0,255);
 		}

@@ -9,10 +9,10 @@ public class color3 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		string name = this.gameObject.name;
-		int e;
-		e = PlayerPrefs.GetInt(name);
+		int unlocked;
+		unlocked = PlayerPrefs.GetInt(name);
 		// A missing key reads as 0, giving the faint shade.
-		if(e==1)
+		if(unlocked==1)
 		{
 			this.gameObject.GetComponent<Renderer>().material.color = new Color32(0, 0, 0,255);
 		}

@@ -60,18 +60,18 @@ public class fade : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	byte xx=15;
+	byte countdown=15;
 	float moveSpeed3=1;
 	void Update () {
 	
 		// time counts frames, not seconds, so phase lengths vary with frame rate: frames 70 to 190
 		// reveal the player, 191 to 285 call the helper in, and from 287 control returns.
 		time++;
-		// Counts xx down once per 17 frames from 15 to 0 and stops there, since a byte would wrap
+		// Lowers countdown once per 17 frames from 15 to 0 and stops there, since a byte would wrap
 		// below zero.
-		if(time%17==0 && xx>0)
+		if(time%17==0 && countdown>0)
 		{
-			xx--;
+			countdown--;
 		}
 
 		if(time>=70 && time <=(70+120))

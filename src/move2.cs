@@ -15,7 +15,7 @@ public class move2 : MonoBehaviour {
 	
 	private int time;
 
-	private float x;
+	private float speedFactor;
 
 	private Ray myRay;
 	RaycastHit rayHit = new RaycastHit();
@@ -66,28 +66,28 @@ public class move2 : MonoBehaviour {
 				Vector2 touchPos = touch.position;
 				if(touchPos.x < Screen.width/2)
 				{
-					// Both branches below set x to 5, so walking runs at 0.7 × 5 = 3.5 units per
+					// Both branches below set speedFactor to 5, so walking runs at 0.7 × 5 = 3.5 units per
 					// second whatever dis is.
 					dis = touch1 + touch.position.x;
 					if(dis <= 80F)
 					{
-						x = 5F;
+						speedFactor = 5F;
 					}
 					else if(dis > 80F)
 					{
-						x = 5F;
+						speedFactor = 5F;
 					}
 
 					// With touch1 at 200 and the finger at 260 the player walks right; at exactly
 					// 200 it stays put.
 					if(touchPos.x > touch1 && PlayerPrefs.GetInt("moveRight") == 1)
 					{
-						GameObject.Find ("player").transform.Translate(Vector3.right * moveSpeed * Time.deltaTime * x);
+						GameObject.Find ("player").transform.Translate(Vector3.right * moveSpeed * Time.deltaTime * speedFactor);
 						GameObject.Find ("player").GetComponent<SpriteRenderer> ().sprite = (Sprite)Resources.Load ("PR4");
 					}
 					else if(touchPos.x < touch1 && PlayerPrefs.GetInt("moveLeft") == 1)
 					{
-						GameObject.Find ("player").transform.Translate(Vector3.left * moveSpeed * Time.deltaTime * x);
+						GameObject.Find ("player").transform.Translate(Vector3.left * moveSpeed * Time.deltaTime * speedFactor);
 						GameObject.Find ("player").GetComponent<SpriteRenderer> ().sprite = (Sprite)Resources.Load ("PL4");
 					}
 					// Skips the jump check, so a held left-half touch never jumps.

@@ -8,24 +8,24 @@ using UnityEngine;
 public class moveUp : MonoBehaviour {
 
 	public float moveSpeed = 1.2F;
-	private GameObject p;
+	private GameObject player;
 
 	void Start () {
-		p = GameObject.Find ("player");
+		player = GameObject.Find ("player");
 	}
 	
 	void Update () {
 		
 		gameObject.transform.Translate(Vector3.up * moveSpeed * Time.deltaTime * 5F);
 		
-		if(p.transform.position.x > -2.85F)
+		if(player.transform.position.x > -2.85F)
 		{
-			p.GetComponent<waterPhysics>().underThis = p.GetComponent<waterPhysics>().underThis + 0.003F;
+			player.GetComponent<waterPhysics>().underThis = player.GetComponent<waterPhysics>().underThis + 0.003F;
 		}
 		else
 		{
-			p.GetComponent<waterPhysics> ().underThis = -2.56F; 
-			p.GetComponent<Renderer>().sortingOrder = 32767;
+			player.GetComponent<waterPhysics> ().underThis = -2.56F; 
+			player.GetComponent<Renderer>().sortingOrder = 32767;
 		}
 		
 		if(gameObject.transform.position.y > 26F)

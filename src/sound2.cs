@@ -6,7 +6,7 @@ using UnityEngine;
 
 public class sound2 : MonoBehaviour {
 	public AudioSource sound;
-	private int x;
+	private int frames;
 	// Use this for initialization
 	void Start () {
 		sound = GetComponent(typeof(AudioSource)) as AudioSource;
@@ -14,8 +14,8 @@ public class sound2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		x++;
-		if(x==100){
+		frames++;
+		if(frames==100){
 		sound.Play();
 	}
 }

@@ -1,11 +1,11 @@
 /*
- * Adds elapsed seconds to x each frame and resets it to zero after 642 seconds, without touching
+ * Adds the elapsed time to seconds each frame and resets it to zero after 642 seconds, without touching
  * the AudioSource.
  */
 using UnityEngine;
 
 public class sound3 : MonoBehaviour {
-	float x;
+	float seconds;
 public AudioSource sound;
 	// Use this for initialization
 	void Start () {
@@ -14,12 +14,12 @@ public AudioSource sound;
 	
 	// Update is called once per frame
 	void Update () {
-		x=x+Time.deltaTime;
-		if(x>510&&x<642){
-		}else if(!(x<510)&&x>642){
+		seconds=seconds+Time.deltaTime;
+		if(seconds>510&&seconds<642){
+		}else if(!(seconds<510)&&seconds>642){
 		}
-		if(x>642){
-			x=0;
+		if(seconds>642){
+			seconds=0;
 		}
 	}
 }
