@@ -5,7 +5,7 @@ using UnityEngine;
 
 static class Program
 {
-	const float frame = 1f / 60;
+	const float frameTime = 1f / 60;
 
 	static void Main()
 	{
@@ -53,7 +53,7 @@ static class Program
 		for (int i = 0; i < frames; i++)
 		{
 			string before = Application.loadedLevelName;
-			Host.Frame(frame);
+			Host.Frame(frameTime);
 			if (Application.loadedLevelName != before)
 				Console.WriteLine("scene loaded: " + Application.loadedLevelName);
 		}

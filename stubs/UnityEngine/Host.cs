@@ -36,7 +36,7 @@ namespace UnityEngine
 			SceneBuilder = null;
 			BuildList = new string[0];
 			Time.timeScale = 1;
-			Time.frame = 0;
+			Time.unscaledDeltaTime = 0;
 			Application.platform = default;
 			Application.loadedLevelName = "";
 		}
@@ -53,7 +53,7 @@ namespace UnityEngine
 		// scripts on active objects; a level asked for during the frame loads at its end.
 		public static void Frame(float deltaTime)
 		{
-			Time.frame = deltaTime;
+			Time.unscaledDeltaTime = deltaTime;
 			var scripts = GameObject.all.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
 			foreach (var script in scripts.Where(s => !s.started))
 				if (Runs(script))
@@ -116,9 +116,9 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		internal static float frame;
+		internal static float unscaledDeltaTime;
 		public static float timeScale = 1;
-		public static float deltaTime => frame * timeScale;
+		public static float deltaTime => unscaledDeltaTime * timeScale;
 	}
 
 	// In memory; a missing key reads as 0 or "".
